@@ -166,9 +166,9 @@ namespace Lanucher_GMP
                 case 1:
                     // players
                     if (ColumnDesc == 1)
-                        ListServers = ListServers.OrderBy(foo => foo.Players).ToList();
+                        ListServers = ListServers.OrderBy(foo => int.TryParse(foo.Players, out int number) ? number : -1).ToList();
                     else
-                        ListServers = ListServers.OrderByDescending(foo => foo.Players).ToList();
+                        ListServers = ListServers.OrderByDescending(foo => int.TryParse(foo.Players, out int number) ? number : -1).ToList();
 
                     ReloadListServers();
                     break;
@@ -176,9 +176,9 @@ namespace Lanucher_GMP
                 case 2:
                     // bots
                     if (ColumnDesc == 2)
-                        ListServers = ListServers.OrderBy(foo => foo.Bots).ToList();
+                        ListServers = ListServers.OrderBy(foo => int.TryParse(foo.Bots, out int number) ? number : -1).ToList();
                     else
-                        ListServers = ListServers.OrderByDescending(foo => foo.Bots).ToList();
+                        ListServers = ListServers.OrderByDescending(foo => int.TryParse(foo.Bots, out int number) ? number : -1).ToList();
 
                     ReloadListServers();
                     break;
