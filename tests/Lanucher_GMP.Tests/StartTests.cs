@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Lanucher_GMP.Tests
+{
+    public class StartTests : LauncherTest
+    {
+        [Fact]
+        public void Main_LoadsSettingsAndOpensTheMainWindowWithTheList()
+        {
+            WriteSettings(new { favorite_servers = new[] { new { IP = "127.0.0.1", Port = "1003" } } });
+            Form window = null;
+            string[] rows = null;
+
+            OnUIThread(() =>
+            {
+                var timer = new Timer { Interval = 100 };
+                var until = DateTime.Now.AddSeconds(30);
+                timer.Tick += (sender, e) =>
+                {
+                    window = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
+                    if (window != null && List(window).Items.Count == 3 || DateTime.Now > until)
+                    {
+                        timer.Stop();
+                        rows = Rows(window);
+                        window.Close();
+                    }
+                };
+                timer.Start();
+                typeof(frmMain).Assembly.EntryPoint.Invoke(null, null);
+            });
+
+            Assert.Equal("1003", Program.settings.FavoriteListServers.Single().Port);
+            Assert.Equal(" Launcher GMP", window.Text);
+            Assert.NotNull(window.Icon);
+            Assert.Equal(new[] { "Gamma", "Alpha", "Beta" }, rows);
+        }
+
+        [Fact]
+        public void Settings_AreSavedAndLoadedAgain_AndEmptyWithoutAFile()
+        {
+            Settings.Load();
+            Assert.Empty(Program.settings.FavoriteListServers);
+            Assert.Empty(Program.settings.ExternalListServers);
+
+            Program.settings.FavoriteListServers.Add(new Settings.FavoriteServer { IP = "127.0.0.1", Port = "1001" });
+            Program.settings.ExternalListServers.Add(new Settings.ExternalServers { Name = "Mój", IP = "127.0.0.2", Port = "2000" });
+            Settings.Save();
+            Program.settings = null;
+            Settings.Load();
+
+            Assert.Equal("1001", SavedSettings().favorite_servers[0].Port.ToString());
+            Assert.Equal("1001", Program.settings.FavoriteListServers.Single().Port);
+            Assert.Equal(new Settings.ExternalServers { Name = "Mój", IP = "127.0.0.2", Port = "2000" }, Program.settings.ExternalListServers.Single());
+        }
+
+        [Fact]
+        public void About_ShowsNameAndVersion_AndItsButtonClosesIt()
+        {
+            string text = null;
+            OnUIThread(() =>
+            {
+                using (var form = Open())
+                {
+                    Answer("frmAbout", about =>
+                    {
+                        text = string.Join(" ", about.Controls.OfType<Label>().Select(label => label.Text));
+                        Control<Button>(about, "bOK").PerformClick();
+                    });
+                    Menu(form, "bAbout");
+                }
+            });
+
+            Assert.Contains("Launcher GMP", text);
+            Assert.Contains(Application.ProductVersion, text);
+        }
+    }
+}
