@@ -153,6 +153,7 @@ namespace Lanucher_GMP
             this.bDescription.Name = "bDescription";
             this.bDescription.Size = new System.Drawing.Size(185, 22);
             this.bDescription.Text = "Opis";
+            this.bDescription.Click += new System.EventHandler(this.bDescription_Click);
             // 
             // toolStripSeparator1
             // 

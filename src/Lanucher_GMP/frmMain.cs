@@ -106,6 +106,14 @@ namespace Lanucher_GMP
             Process.Start(item.PlayURL);
         }
 
+        private void bDescription_Click(object sender, EventArgs e)
+        {
+            var indexRow = lvServers.SelectedIndices[0];
+            var item = ListServers[indexRow];
+
+            MessageBox.Show(item.Description, item.Name);
+        }
+
         private void bRemoveExternal_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Jesteś pewien, że chcesz usunąć ten serwer z listy?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)

@@ -24,7 +24,7 @@ namespace Lanucher_GMP
                         ItemServer server = new ItemServer();
 
                         server.Name = parseHTML.GetValue("(?<=<div class=\"header-text\">)(.*?)(?=</a>)");
-                        server.Description = parseHTML.GetValue("(?<=)<div class=\"description\">(.*?)(?=</div>)");
+                        server.Description = parseHTML.GetValue("(?<=<div class=\"description\">)(.*?)(?=</div>)");
                         server.Miniature = parseHTML.GetValue("(?<=src=\")(.*?)(?=\" class=\"miniature\">)");
                         server.MiniatureImage = Web.DownloadImage(server.Miniature);
                         server.Players = parseHTML.GetValue("(?<=Players: )(.*?)(?=<br>)");
