@@ -21,12 +21,11 @@ namespace Lanucher_GMP.Tests
                 timer.Tick += (sender, e) =>
                 {
                     window = Application.OpenForms.OfType<frmMain>().FirstOrDefault();
-                    if (window != null && List(window).Items.Count == 3 || DateTime.Now > until)
-                    {
-                        timer.Stop();
-                        rows = Rows(window);
-                        window.Close();
-                    }
+                    if (window == null || List(window).Items.Count < 3 && DateTime.Now < until)
+                        return;
+                    timer.Stop();
+                    rows = Rows(window);
+                    window.Close();
                 };
                 timer.Start();
                 typeof(frmMain).Assembly.EntryPoint.Invoke(null, null);
@@ -74,7 +73,7 @@ namespace Lanucher_GMP.Tests
             });
 
             Assert.Contains("Launcher GMP", text);
-            Assert.Contains(Application.ProductVersion, text);
+            Assert.Contains("Wersja " + Application.ProductVersion, text);
         }
     }
 }
