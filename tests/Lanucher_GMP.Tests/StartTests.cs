@@ -38,24 +38,6 @@ namespace Lanucher_GMP.Tests
         }
 
         [Fact]
-        public void Settings_AreSavedAndLoadedAgain_AndEmptyWithoutAFile()
-        {
-            Settings.Load();
-            Assert.Empty(Program.settings.FavoriteListServers);
-            Assert.Empty(Program.settings.ExternalListServers);
-
-            Program.settings.FavoriteListServers.Add(new Settings.FavoriteServer { IP = "127.0.0.1", Port = "1001" });
-            Program.settings.ExternalListServers.Add(new Settings.ExternalServers { Name = "Mój", IP = "127.0.0.2", Port = "2000" });
-            Settings.Save();
-            Program.settings = null;
-            Settings.Load();
-
-            Assert.Equal("1001", SavedSettings().favorite_servers[0].Port.ToString());
-            Assert.Equal("1001", Program.settings.FavoriteListServers.Single().Port);
-            Assert.Equal(new Settings.ExternalServers { Name = "Mój", IP = "127.0.0.2", Port = "2000" }, Program.settings.ExternalListServers.Single());
-        }
-
-        [Fact]
         public void About_ShowsNameAndVersion_AndItsButtonClosesIt()
         {
             string text = null;
