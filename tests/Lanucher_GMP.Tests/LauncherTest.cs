@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
-using Lanucher_GMP;
 using Newtonsoft.Json;
 using Xunit;
 
