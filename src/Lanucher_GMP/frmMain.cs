@@ -76,7 +76,7 @@ namespace Lanucher_GMP
                     return;
                 }
 
-                var findItem = Program.settings.ExternalListServers.SingleOrDefault(foo => foo.IP == item.IP && foo.Port == item.Port);
+                var findItem = Program.settings.ExternalListServers.FirstOrDefault(foo => foo.IP == item.IP && foo.Port == item.Port);
                 Program.settings.ExternalListServers.Remove(findItem);
                 Program.settings.ExternalListServers.Add(new Settings.ExternalServers()
                 {
@@ -120,7 +120,7 @@ namespace Lanucher_GMP
             {
                 var indexRow = lvServers.SelectedIndices[0];
                 var item = ListServers[indexRow];
-                var findItem = Program.settings.ExternalListServers.SingleOrDefault(foo => foo.IP == item.IP && foo.Port == item.Port);
+                var findItem = Program.settings.ExternalListServers.FirstOrDefault(foo => foo.IP == item.IP && foo.Port == item.Port);
 
                 Program.settings.ExternalListServers.Remove(findItem);
 

@@ -16,7 +16,7 @@ namespace Lanucher_GMP.Tests
     // which serves the servers written by Serve().
     public abstract class LauncherTest
     {
-        static readonly string SiteData = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        protected static readonly string SiteData = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         static Thread site;
 
         protected LauncherTest()

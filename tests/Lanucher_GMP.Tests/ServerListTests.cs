@@ -58,7 +58,7 @@ namespace Lanucher_GMP.Tests
         }
 
         [Fact]
-        public void External_StandsAfterFavourites_IsEditedRefusingABadPort_AndRemoved()
+        public void External_StandsAfterFavourites_IsEditedRefusingABadPort_AndRemoved_AndStaysListedWhenTheSiteFails()
         {
             WriteSettings(new
             {
@@ -103,6 +103,10 @@ namespace Lanucher_GMP.Tests
                     Assert.Equal("Mój Beta", (string)SavedSettings().external_servers[0].Name);
                     Assert.Equal(1, (int)SavedSettings().external_servers.Count);
                     Assert.DoesNotContain("Nowy [127.0.0.3:3000]", Rows(form));
+
+                    System.IO.File.Delete(SiteData); // the site now fails every request
+                    Menu(form, "bRefreshListServers");
+                    Assert.Equal(new[] { "Mój Beta [127.0.0.1:1002]" }, Rows(form));
                 }
             });
 
@@ -111,7 +115,7 @@ namespace Lanucher_GMP.Tests
         }
 
         [Fact]
-        public void AddServer_OpensEmpty_RefusesABadIP_AndAddsAGoodOne()
+        public void AddServer_OpensEmpty_RefusesABadIP_AndAddsAGoodOne_EvenTwice()
         {
             string[] dialog = null;
             string message = null;
@@ -132,16 +136,24 @@ namespace Lanucher_GMP.Tests
                     addServer.Invoke(form, new object[] { null, EventArgs.Empty });
                     Assert.False(System.IO.File.Exists("settings.json"));
 
-                    Answer("frmExternal", external =>
+                    Action<Form> beta = external =>
                     {
                         Control<TextBox>(external, "tbName").Text = " Domowy ";
-                        Control<TextBox>(external, "tbIP").Text = "127.0.0.2";
-                        Control<TextBox>(external, "tbPort").Text = "2000";
+                        Control<TextBox>(external, "tbIP").Text = "127.0.0.1";
+                        Control<TextBox>(external, "tbPort").Text = "1002";
                         external.DialogResult = DialogResult.OK;
-                    });
+                    };
+                    Answer("frmExternal", beta);
                     addServer.Invoke(form, new object[] { null, EventArgs.Empty });
                     Assert.Equal("Domowy", (string)SavedSettings().external_servers[0].Name);
-                    Assert.Contains("Domowy [127.0.0.2:2000]", Rows(form));
+                    Assert.Equal(new[] { "Domowy", "Alpha", "Gamma" }, Rows(form));
+
+                    Answer("frmExternal", beta);
+                    addServer.Invoke(form, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new[] { "Domowy", "Alpha", "Gamma" }, Rows(form));
+                    Answer("MessageBoxForm", box => box.DialogResult = DialogResult.Yes);
+                    ContextMenu(form, "Domowy", "bRemoveExternal");
+                    Assert.Equal(1, (int)SavedSettings().external_servers.Count);
                 }
             });
 

@@ -43,7 +43,7 @@ namespace Lanucher_GMP
 
                         if (Program.settings.ExternalListServers.Count(foo => foo.IP == server.IP && foo.Port == server.Port) > 0)
                         {
-                            Settings.ExternalServers item2 = Program.settings.ExternalListServers.SingleOrDefault(foo => foo.IP == server.IP && foo.Port == server.Port);
+                            Settings.ExternalServers item2 = Program.settings.ExternalListServers.FirstOrDefault(foo => foo.IP == server.IP && foo.Port == server.Port);
                             server.Name = item2.Name;
                             server.External = true;
                         }

@@ -19,10 +19,17 @@ namespace Lanucher_GMP
         {
             if (string.IsNullOrEmpty(url))
                 return new Bitmap(1, 1);
-            var webRequest = (HttpWebRequest)WebRequest.Create(url);
-            using (var webResponse = (HttpWebResponse)webRequest.GetResponse())
-            using (var stream = webResponse.GetResponseStream())
-                return Image.FromStream(stream);
+            try
+            {
+                var webRequest = (HttpWebRequest)WebRequest.Create(url);
+                using (var webResponse = (HttpWebResponse)webRequest.GetResponse())
+                using (var stream = webResponse.GetResponseStream())
+                    return Image.FromStream(stream);
+            }
+            catch
+            {
+                return new Bitmap(1, 1);
+            }
         }
 
         public class SendRequest
