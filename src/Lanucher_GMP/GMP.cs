@@ -43,8 +43,8 @@ namespace Lanucher_GMP
 
                         if (Program.settings.ExternalListServers.Count(foo => foo.IP == server.IP && foo.Port == server.Port) > 0)
                         {
-                            Settings.ExternalServers item2 = Program.settings.ExternalListServers.FirstOrDefault(foo => foo.IP == server.IP && foo.Port == server.Port);
-                            server.Name = item2.Name;
+                            Settings.ExternalServers externalServer = Program.settings.ExternalListServers.FirstOrDefault(foo => foo.IP == server.IP && foo.Port == server.Port);
+                            server.Name = externalServer.Name;
                             server.External = true;
                         }
 
@@ -102,7 +102,7 @@ namespace Lanucher_GMP
             private bool sFavorite;
             private bool sExternal;
             private string sPlayers;
-            private string sBot;
+            private string sBots;
             private string sIP;
             private string sPort;
             private string sGM;
@@ -155,8 +155,8 @@ namespace Lanucher_GMP
 
             public string Bots
             {
-                get { return sBot; }
-                set { sBot = value; }
+                get { return sBots; }
+                set { sBots = value; }
             }
 
             public string IP

@@ -286,12 +286,12 @@ namespace Lanucher_GMP
             }
         }
 
-        void ChangeFavoriteServer(bool type)
+        void ChangeFavoriteServer(bool favorite)
         {
             var indexRow = lvServers.SelectedIndices[0];
             var newFavorite = ListServers[indexRow];
 
-            newFavorite.Favorite = type;
+            newFavorite.Favorite = favorite;
 
             ListServers[indexRow] = newFavorite;
 
