@@ -239,9 +239,8 @@ namespace Lanucher_GMP
 
             int index = 0;
 
-            foreach (var foo in ListServers.Where(foo => foo.Favorite).ToList().Take(ListServers.Count).ToList())
+            foreach (var item in ListServers.Where(foo => foo.Favorite).ToList().Take(ListServers.Count).ToList())
             {
-                var item = foo;
                 ListServers.Remove(item);
                 ListServers.Insert(index++, item);
             }
@@ -249,16 +248,14 @@ namespace Lanucher_GMP
             var count = ListServers.Count(foo => foo.Favorite);
             var number = 0;
 
-            foreach (var foo in ListServers.Where(foo => foo.External && foo.Favorite == false).ToList().Take(ListServers.Count).ToList())
+            foreach (var item in ListServers.Where(foo => foo.External && foo.Favorite == false).ToList().Take(ListServers.Count).ToList())
             {
-                var item = foo;
                 ListServers.Remove(item);
                 ListServers.Insert(count + number++, item);
             }
 
-            foreach (var foo in ListServers)
+            foreach (var item in ListServers)
             {
-                var item = foo;
                 var lvs = new ListViewItem();
 
                 if (item.External && (string.IsNullOrEmpty(item.Players) || string.IsNullOrEmpty(item.Bots)))
