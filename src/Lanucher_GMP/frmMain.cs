@@ -239,7 +239,7 @@ namespace Lanucher_GMP
 
             int index = 0;
 
-            foreach (var item in ListServers.Where(foo => foo.Favorite).ToList().Take(ListServers.Count).ToList())
+            foreach (var item in ListServers.Where(foo => foo.Favorite).ToList())
             {
                 ListServers.Remove(item);
                 ListServers.Insert(index++, item);
@@ -248,7 +248,7 @@ namespace Lanucher_GMP
             var count = ListServers.Count(foo => foo.Favorite);
             var number = 0;
 
-            foreach (var item in ListServers.Where(foo => foo.External && foo.Favorite == false).ToList().Take(ListServers.Count).ToList())
+            foreach (var item in ListServers.Where(foo => foo.External && foo.Favorite == false).ToList())
             {
                 ListServers.Remove(item);
                 ListServers.Insert(count + number++, item);
@@ -294,7 +294,7 @@ namespace Lanucher_GMP
 
             Program.settings.FavoriteListServers.Clear();
 
-            foreach (var item in ListServers.Where(foo => foo.Favorite).ToList().Take(ListServers.Count).ToList())
+            foreach (var item in ListServers.Where(foo => foo.Favorite).ToList())
             {
                 Program.settings.FavoriteListServers.Add(new Settings.FavoriteServer()
                 {
